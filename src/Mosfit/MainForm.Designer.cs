@@ -197,6 +197,7 @@ namespace Mosfit
             this.btImportFromFile.Name = "btImportFromFile";
             this.btImportFromFile.SmallImage = global::Mosfit.Properties.Resources.document_import1;
             this.btImportFromFile.Text = "File";
+            this.btImportFromFile.Click += new System.EventHandler(this.BtImportFromFile_Click);
             // 
             // btImportFromTab
             // 

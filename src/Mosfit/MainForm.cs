@@ -37,9 +37,9 @@ namespace Mosfit
 
         public MainForm(string[] args)
         {
-            Thread.CurrentThread.CurrentCulture = CultureInfo.CreateSpecificCulture(Thread.CurrentThread.CurrentCulture.Name);
+            Thread.CurrentThread.CurrentCulture = (CultureInfo)CultureInfo.CreateSpecificCulture(Thread.CurrentThread.CurrentCulture.Name).Clone();
             Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator = ".";
-            Thread.CurrentThread.CurrentUICulture = CultureInfo.CreateSpecificCulture(Thread.CurrentThread.CurrentUICulture.Name);
+            Thread.CurrentThread.CurrentUICulture = (CultureInfo)CultureInfo.CreateSpecificCulture(Thread.CurrentThread.CurrentUICulture.Name).Clone();
             Thread.CurrentThread.CurrentUICulture.NumberFormat.NumberDecimalSeparator = ".";
 
             InitializeComponent();
@@ -201,7 +201,7 @@ namespace Mosfit
 
         private void TabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (tabControl1.SelectedTab != null)
+            if (tabControl1.SelectedTab != null && tabControl1.SelectedTab.Controls.Count > 0)
                 lbFileName.Text = (tabControl1.SelectedTab.Controls[0] as Fitter).Spectrum.FileName;
         }
 
@@ -213,7 +213,29 @@ namespace Mosfit
 
         private void BtImportFromTab_Click(object sender, EventArgs e)
         {
+            if (tabControl1.SelectedTab != null)
+            {
+                Fitter fitter = tabControl1.SelectedTab.Controls[0] as Fitter;
+                ContextMenuStrip menu = new ContextMenuStrip();
+                foreach (TabPage p in tabControl1.TabPages)
+                {
+                    Spectrum spectrum = (p.Controls[0] as Fitter).Spectrum;
+                    if (p != tabControl1.SelectedTab)
+                        menu.Items.Add(spectrum.FileName, null, (s, a) => fitter.RestoreFit(new HistoryFitElement(spectrum)));
+                }
+                if (menu.Items.Count > 0)
+                    menu.Show(Cursor.Position);
+            }
+        }
 
+        private void BtImportFromFile_Click(object sender, EventArgs e)
+        {
+            if (tabControl1.SelectedTab != null)
+            {
+                OpenFileDialog ofd = new OpenFileDialog() { Filter = "nFit file (*.tr)|*.tr" };
+                if (ofd.ShowDialog() == DialogResult.OK)
+                    (tabControl1.SelectedTab.Controls[0] as Fitter).RestoreFit(new HistoryFitElement(new Spectrum(ofd.FileName)));
+            }
         }
 
         private void BtCn_Click(object sender, EventArgs e)

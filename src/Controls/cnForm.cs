@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Mosfit.Controls
+{
+    public partial class cnForm : Form
+    {
+    }
+}
