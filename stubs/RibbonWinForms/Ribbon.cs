@@ -47,10 +47,10 @@ namespace System.Windows.Forms
             foreach (RibbonTab tab in Tabs)
                 foreach (RibbonPanel panel in tab.Panels)
                 {
-                    GroupBox group = new GroupBox() { Text = panel.Text, AutoSize = true, Height = Height - 8 };
-                    FlowLayoutPanel buttons = new FlowLayoutPanel() { Dock = DockStyle.Fill, AutoSize = true, WrapContents = false };
+                    FlowLayoutPanel buttons = new FlowLayoutPanel() { Dock = DockStyle.Fill, WrapContents = false };
                     foreach (RibbonButton item in panel.Items)
                         buttons.Controls.Add(item.CreateButton(Height - 32));
+                    GroupBox group = new GroupBox() { Text = panel.Text, Size = new Size(buttons.PreferredSize.Width + 8, Height - 8) };
                     group.Controls.Add(buttons);
                     Controls.Add(group);
                 }
