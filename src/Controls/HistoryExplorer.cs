@@ -38,7 +38,6 @@ namespace Mosfit.Controls
 
         private void ListHistory_ItemMouseHover(object sender, ListViewItemMouseHoverEventArgs e)
         {
-            if (e.Item.Index >= FitSeries.Count) return;
             LineSeries counts = new LineSeries() { LineStyle = LineStyle.None, MarkerType = MarkerType.Circle, MarkerFill = OxyColors.Black };
             counts.Points.AddRange(RawSeries.Points);
             historyToolTip.model.Series.Clear();

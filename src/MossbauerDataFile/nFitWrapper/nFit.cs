@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 
@@ -10,16 +11,16 @@ namespace MossbauerDataFile.nFitWrapper
     /// </summary>
     public class nFit
     {
-        public string Engine { get; private set; }
+        private readonly string engine;
 
         public nFit(string engine)
         {
-            Engine = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, engine);
+            this.engine = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, engine);
         }
 
         public void Fit(Spectrum spectrum)
         {
-            ProcessStartInfo info = new ProcessStartInfo(Engine, "\"" + spectrum.FileName + "\"")
+            ProcessStartInfo info = new ProcessStartInfo(engine, "\"" + spectrum.FileName + "\"")
             {
                 UseShellExecute = false,
                 CreateNoWindow = true,
@@ -35,7 +36,7 @@ namespace MossbauerDataFile.nFitWrapper
 
             string[] lines = File.ReadAllLines(Path.ChangeExtension(spectrum.FileName, ".res"));
             FittedSpectrum fitted = new FittedSpectrum();
-            fitted.Chi2 = double.Parse(lines[0].Substring("CHI2".Length), System.Globalization.CultureInfo.InvariantCulture);
+            fitted.Chi2 = double.Parse(lines[0].Substring("CHI2".Length), CultureInfo.InvariantCulture);
             var rows = Spectrum.Read(lines.Skip(1), fitted.Headers, fitted.Contributions, true);
             fitted.Calculated = rows.Select(row => row[0]).ToArray();
             for (int j = 0; j < fitted.Contributions.Count; j++)
