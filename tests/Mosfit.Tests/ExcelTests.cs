@@ -1,7 +1,6 @@
 using Mosfit.Controls;
 using OfficeOpenXml;
 using System.IO;
-using System.Reflection;
 using Xunit;
 
 namespace Mosfit.Tests
@@ -12,7 +11,7 @@ namespace Mosfit.Tests
         public void Report_HoldsChi2TheFittedValuesAndOneRowPerChannel()
         {
             Fitter fitter = new Fitter(TestSpectra.Make("excel.tr"));
-            Plotter plotter = (Plotter)typeof(Fitter).GetField("plotter1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fitter);
+            Plotter plotter = FitterTests.Plotter(fitter);
             string fileName = Path.ChangeExtension(fitter.Spectrum.FileName, ".xlsx");
 
             plotter.WriteExcelReport(fileName);

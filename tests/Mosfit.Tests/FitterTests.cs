@@ -10,13 +10,13 @@ namespace Mosfit.Tests
 {
     public class FitterTests
     {
-        static T Field<T>(object owner, string name)
+        internal static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
         }
 
         static TextBox Editor(Fitter fitter) => Field<TREditor>(fitter, "trEditor1").editParameters;
-        static Plotter Plotter(Fitter fitter) => Field<Plotter>(fitter, "plotter1");
+        internal static Plotter Plotter(Fitter fitter) => Field<Plotter>(fitter, "plotter1");
 
         [Fact]
         public void Open_ShowsTextPlotGridAndOneHistoryEntry()
