@@ -76,6 +76,10 @@ namespace Mosfit
                     (tabControl1.SelectedTab.Controls[0] as Fitter).Fit(true, false);
                 }
             }
+            catch (Exception exc)
+            {
+                MessageBox.Show(exc.Message, "MosFit", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
             finally 
             {
                 this.Cursor = Cursors.Default;

@@ -13,6 +13,7 @@ namespace Mosfit
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            Application.ThreadException += (s, e) => MessageBox.Show(e.Exception.Message, "MosFit", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             Application.Run(new MainForm(args));
         }
