@@ -85,7 +85,9 @@ namespace Mosfit.Controls
         {
             if (rd_known.Checked)
             {
-                cn = Convert.ToDouble(tb_CN.Text);
+                if (!double.TryParse(tb_CN.Text, out double value))
+                    DialogResult = DialogResult.None;
+                cn = value;
             }
             else
             {

@@ -76,6 +76,23 @@ namespace Mosfit.Tests
         }
 
         [Fact]
+        public void CalibrationDialog_AnEmptyCNIsNotApplied_ATypedOneIs()
+        {
+            using (cnForm form = new cnForm(0.08))
+            {
+                form.Show();
+                Field<TextBox>(form, "tb_CN").Text = "";
+                Field<Button>(form, "bt_OK").PerformClick();
+                Assert.Equal(DialogResult.None, form.DialogResult);
+
+                Field<TextBox>(form, "tb_CN").Text = "0.1";
+                Field<Button>(form, "bt_OK").PerformClick();
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal(0.1, form.cn);
+            }
+        }
+
+        [Fact]
         public void Import_ReplacesTheParametersKeepsTheCountsAndRefits()
         {
             Fitter fitter = new Fitter(TestSpectra.Make("target.tr", "CN 0.08\nBASELINE 250000 1"));
