@@ -10,7 +10,7 @@ namespace Mosfit.Controls
         /// Variable nécessaire au concepteur.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-        Panel bt_Cancel;
+        Panel panel1;
         GroupBox groupBox2;
         Label label3;
         Button bt_ImportFromFile;
@@ -19,7 +19,7 @@ namespace Mosfit.Controls
         GroupBox group_unknow;
         Label label1;
         NumericUpDown nud_maxvelocity;
-        Button button2;
+        Button bt_Cancel;
         Button bt_OK;
         RadioButton rd_unknown;
         RadioButton rd_known;
@@ -50,7 +50,7 @@ namespace Mosfit.Controls
             set { tb_CN.Text = value; }
         }
 
-        private void RadioButton1_CheckedChanged(object sender, EventArgs e)
+        private void Rd_CheckedChanged(object sender, EventArgs e)
         {
             label1.Enabled = rd_unknown.Checked;
             nud_maxvelocity.Enabled = rd_unknown.Checked;
@@ -81,7 +81,7 @@ namespace Mosfit.Controls
         }
 
         public double cn { get; set; }
-        private void Button1_Click(object sender, EventArgs e)
+        private void Bt_OK_Click(object sender, EventArgs e)
         {
             if (rd_known.Checked)
             {
@@ -125,7 +125,7 @@ namespace Mosfit.Controls
         /// </summary>
         private void InitializeComponent()
         {
-            this.bt_Cancel = new System.Windows.Forms.Panel();
+            this.panel1 = new System.Windows.Forms.Panel();
             this.rd_unknown = new System.Windows.Forms.RadioButton();
             this.rd_known = new System.Windows.Forms.RadioButton();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
@@ -135,28 +135,28 @@ namespace Mosfit.Controls
             this.group_unknow = new System.Windows.Forms.GroupBox();
             this.label1 = new System.Windows.Forms.Label();
             this.nud_maxvelocity = new System.Windows.Forms.NumericUpDown();
-            this.button2 = new System.Windows.Forms.Button();
+            this.bt_Cancel = new System.Windows.Forms.Button();
             this.bt_OK = new System.Windows.Forms.Button();
             this.bt_ImportFromFile = new System.Windows.Forms.Button();
-            this.bt_Cancel.SuspendLayout();
+            this.panel1.SuspendLayout();
             this.groupBox2.SuspendLayout();
             this.group_unknow.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.nud_maxvelocity)).BeginInit();
             this.SuspendLayout();
             // 
-            // bt_Cancel
+            // panel1
             // 
-            this.bt_Cancel.Controls.Add(this.rd_unknown);
-            this.bt_Cancel.Controls.Add(this.rd_known);
-            this.bt_Cancel.Controls.Add(this.groupBox2);
-            this.bt_Cancel.Controls.Add(this.group_unknow);
-            this.bt_Cancel.Controls.Add(this.button2);
-            this.bt_Cancel.Controls.Add(this.bt_OK);
-            this.bt_Cancel.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.bt_Cancel.Location = new System.Drawing.Point(0, 0);
-            this.bt_Cancel.Name = "bt_Cancel";
-            this.bt_Cancel.Size = new System.Drawing.Size(223, 196);
-            this.bt_Cancel.TabIndex = 8;
+            this.panel1.Controls.Add(this.rd_unknown);
+            this.panel1.Controls.Add(this.rd_known);
+            this.panel1.Controls.Add(this.groupBox2);
+            this.panel1.Controls.Add(this.group_unknow);
+            this.panel1.Controls.Add(this.bt_Cancel);
+            this.panel1.Controls.Add(this.bt_OK);
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel1.Location = new System.Drawing.Point(0, 0);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(223, 196);
+            this.panel1.TabIndex = 8;
             // 
             // rd_unknown
             // 
@@ -167,7 +167,7 @@ namespace Mosfit.Controls
             this.rd_unknown.TabIndex = 13;
             this.rd_unknown.Text = "Unknown CN";
             this.rd_unknown.UseVisualStyleBackColor = true;
-            this.rd_unknown.CheckedChanged += new System.EventHandler(this.RadioButton1_CheckedChanged);
+            this.rd_unknown.CheckedChanged += new System.EventHandler(this.Rd_CheckedChanged);
             // 
             // rd_known
             // 
@@ -180,7 +180,7 @@ namespace Mosfit.Controls
             this.rd_known.TabStop = true;
             this.rd_known.Text = "Known CN";
             this.rd_known.UseVisualStyleBackColor = true;
-            this.rd_known.CheckedChanged += new System.EventHandler(this.RadioButton1_CheckedChanged);
+            this.rd_known.CheckedChanged += new System.EventHandler(this.Rd_CheckedChanged);
             // 
             // groupBox2
             // 
@@ -274,17 +274,17 @@ namespace Mosfit.Controls
             0,
             0});
             // 
-            // button2
+            // bt_Cancel
             // 
-            this.button2.Cursor = System.Windows.Forms.Cursors.Hand;
-            this.button2.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.button2.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.button2.Location = new System.Drawing.Point(127, 159);
-            this.button2.Name = "button2";
-            this.button2.Size = new System.Drawing.Size(85, 27);
-            this.button2.TabIndex = 9;
-            this.button2.Text = "Cancel";
-            this.button2.UseVisualStyleBackColor = true;
+            this.bt_Cancel.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.bt_Cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.bt_Cancel.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.bt_Cancel.Location = new System.Drawing.Point(127, 159);
+            this.bt_Cancel.Name = "bt_Cancel";
+            this.bt_Cancel.Size = new System.Drawing.Size(85, 27);
+            this.bt_Cancel.TabIndex = 9;
+            this.bt_Cancel.Text = "Cancel";
+            this.bt_Cancel.UseVisualStyleBackColor = true;
             // 
             // bt_OK
             // 
@@ -297,7 +297,7 @@ namespace Mosfit.Controls
             this.bt_OK.TabIndex = 8;
             this.bt_OK.Text = "Ok";
             this.bt_OK.UseVisualStyleBackColor = true;
-            this.bt_OK.Click += new System.EventHandler(this.Button1_Click);
+            this.bt_OK.Click += new System.EventHandler(this.Bt_OK_Click);
             // 
             // bt_ImportFromFile
             // 
@@ -320,14 +320,14 @@ namespace Mosfit.Controls
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(223, 196);
-            this.Controls.Add(this.bt_Cancel);
+            this.Controls.Add(this.panel1);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.Name = "cnForm";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Calibration parameter";
             this.Shown += new System.EventHandler(this.CnForm_Shown);
-            this.bt_Cancel.ResumeLayout(false);
-            this.bt_Cancel.PerformLayout();
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();
             this.group_unknow.ResumeLayout(false);
