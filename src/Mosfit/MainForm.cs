@@ -134,7 +134,7 @@ namespace Mosfit
                  lbFileName.Text = (tabControl1.SelectedTab.Controls[0] as Fitter).Spectrum.FileName;
 
             }
-            catch (Exception exc)
+            catch (Exception)
             {
                 MessageBox.Show("Unable to open " + fileName, "Mosfit", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 tabControl1.TabPages.Remove(tabControl1.TabPages[ tabControl1.TabPages.Count - 1]);
